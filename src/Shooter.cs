@@ -174,6 +174,7 @@ public class Shooter : MonoBehaviour
 						
 						wait_after_lastball_throw ();
 						movehandhelpmodel ();
+						move_level_failed ();
 				}
 	}
 	
