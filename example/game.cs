@@ -28,10 +28,11 @@ public static class game
     /// </summary>
     public static void run(string line)
     {
-        if (line.Trim() == "")
+        line = line.Trim();
+        if (line == "")
             return;
-        string[] words = line.Trim().Split(' ');
-        string rest = line.Trim().Substring(words[0].Length).Trim();
+        string[] words = line.Split(' ');
+        string rest = line.Substring(words[0].Length).Trim();
         GameObject target = find(words.Length > 1 ? words[1] : "");
         try
         {
