@@ -69,6 +69,9 @@ public class levelfailed : MonoBehaviour
             }
             else if (Input.GetKey(KeyCode.Home))
             {
+                score.total_can_falldown = 0;
+                score.scores = 0;
+                Shooter.total_throw_ball = 0;
                 Application.LoadLevel(levelToLoad);
             }
         }

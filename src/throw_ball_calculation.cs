@@ -95,6 +95,12 @@ public class throw_ball_calculation : MonoBehaviour
                         islaunch_ball = false;
                     }
                 }
+                // A release elsewhere is left to Shooter.throw_stone; one that nothing took (the
+                // level is over or the next-scene window is open) ends the drag the frame after.
+                else if (!Input.GetButton("Fire1"))
+                {
+                    islaunch_ball = false;
+                }
             }
         }
     }

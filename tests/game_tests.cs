@@ -247,7 +247,7 @@ public class game_tests
         string output = play("hit can2 ground\n" + throw_ball + throw_ball);
         Assert.Contains("ad request: completeads", output);
         Assert.Equal(2, Shooter.total_throw_ball);
-        play("point notnow\ndown\nup\n" + throw_ball);
+        play("point new_ball\ndown\npoint can1\nup\npoint notnow\ndown\nup\npoint can2\ndown\nup\n" + throw_ball);
         Assert.Null(game.find("nextscene_window"));
         Assert.Equal(3, Shooter.total_throw_ball);
         Shooter.is_show_window_nextsceneopen = false;

@@ -40,6 +40,7 @@ namespace UnityEngine
                 target?.send("OnMouseEnter", null, false, false);
                 hovered = target;
             }
+            Input.fire1_held = (Input.fire1_held || Input.fire1_down) && !Input.fire1_up;
             if (Input.fire1_down)
                 pressed = target;
             if (Input.fire1_up && pressed != null)
@@ -193,13 +194,15 @@ namespace UnityEngine
     public enum KeyCode { Escape, Home }
 
     /// <summary>
-    /// Set by the host for one frame, but for the pointer's position, which stays.
+    /// Set by the host for one frame, but for the pointer's position, which stays, and fire1_held,
+    /// which each frame works out from the press and the release.
     /// </summary>
     public static class Input
     {
         public static Vector3 mousePosition;
         public static bool fire1_down;
         public static bool fire1_up;
+        public static bool fire1_held;
         public static Touch[] touches = new Touch[0];
         public static readonly HashSet<KeyCode> keys_held = new HashSet<KeyCode>();
         public static readonly HashSet<KeyCode> keys_released = new HashSet<KeyCode>();
@@ -209,6 +212,14 @@ namespace UnityEngine
         public static bool GetButtonDown(string buttonName)
         {
             return buttonName == "Fire1" && fire1_down;
+        }
+
+        /// <summary>
+        /// Held from the frame of the press up to, not including, the frame of the release.
+        /// </summary>
+        public static bool GetButton(string buttonName)
+        {
+            return buttonName == "Fire1" && fire1_held;
         }
 
         public static bool GetButtonUp(string buttonName)
