@@ -259,7 +259,6 @@ public class Shooter : MonoBehaviour
 	/// </summary>
 	public   virtual void next_level_load (){
 
-		bool status = true;
 		
 
 		// The condition is >=, so with total_box 0 the level counts as complete on the first
@@ -278,7 +277,7 @@ public class Shooter : MonoBehaviour
 
 								is_game_completed = true;
 							 
-							if(onetimead==status)
+							if(onetimead)
 							{
 							// counterz is tested before it is incremented. For example, when the
 							// counter reads 10 or 20 on entry, completeads10 is broadcast and the
@@ -397,9 +396,8 @@ public class Shooter : MonoBehaviour
 
 		if (Shooter.is_move_levelfailed) {
 						if (GameObject.Find("levelfailed").transform.position.x > 1.496796f) {
-						float y = GameObject.Find("levelfailed").transform.position.x - 0.5f;
 				Vector3 t = GameObject.Find ("levelfailed").transform.position;
-						t.x = y;
+						t.x -= 0.5f;
 						GameObject.Find("levelfailed").transform.position = t;
 								}
 				} 
@@ -412,10 +410,9 @@ public class Shooter : MonoBehaviour
 	public  virtual void newrecord (){
 
 		if (GameObject.Find ("newrecord").transform.position.z <= 94) {
-			float z = GameObject.Find ("newrecord").transform.position.z + 3;
-			Vector3 y = GameObject.Find ("newrecord").transform.position;
-						y.z = z;
-			GameObject.Find("newrecord").transform.position = y;
+			Vector3 position = GameObject.Find ("newrecord").transform.position;
+						position.z += 3;
+			GameObject.Find("newrecord").transform.position = position;
 				}
 	}
 	/// <summary>
@@ -761,22 +758,19 @@ public class Shooter : MonoBehaviour
 						// Bobs the hand upward by 0.05 per frame from 21.2562 to 24.06278, then
 						// snaps it back to the start. This is frame-rate dependent.
 						if (handhelp.transform.position.y < 24.06278f) {
-								float y = handhelp.transform.position.y + 0.05f;
 								Vector3 t = handhelp.transform.position;
-								t.y = y;
+								t.y += 0.05f;
 								handhelp.transform.position = t;
 						} else {
-								float y = 21.2562f;
 								Vector3 t = handhelp.transform.position;
-								t.y = y;
+								t.y = 21.2562f;
 								handhelp.transform.position = t;
 						}
 						// Once a launch is armed, the hand is moved to x = 30 so it no longer
 						// covers the throw.
 						if (throw_ball_calculation.islaunch_ball) {
-								int y = 30;
 								Vector3 t = handhelp.transform.position;
-								t.x = y;
+								t.x = 30;
 								handhelp.transform.position = t;
 						}
 				}
@@ -790,7 +784,6 @@ public class Shooter : MonoBehaviour
 	/// </summary>
 	public  virtual void show_window_nextsceneopen (){
 		
-		bool status=true;
 		
 		
 			
@@ -808,7 +801,7 @@ public class Shooter : MonoBehaviour
 						not_now_open_scene = true;
 						nextsceneplayscenewindow.sceneno = sceneNo + 1;
 			// Shares onetimead with the level-complete ad, so only one of the two fires per level.
-			if(onetimead==status)
+			if(onetimead)
 			{
 				GameObject.Find("alladsCallings").gameObject.BroadcastMessage("completeads",SendMessageOptions.DontRequireReceiver);
 				onetimead = false;
