@@ -161,7 +161,6 @@ public class onbackpress : MonoBehaviour
                     score.total_can_falldown = 0;
                     score.scores = 0;
                     Shooter.total_throw_ball = 0;
-                    Shooter.total_throw_ball = 0;
                     Shooter.scoreMultiples = 1;
                     is_nobtn_press = false;
                     Application.LoadLevel("select scene");
@@ -198,7 +197,6 @@ public class onbackpress : MonoBehaviour
                     score.total_can_falldown = 0;
                     score.scores = 0;
                     Shooter.total_throw_ball = 0;
-                    Shooter.total_throw_ball = 0;
                     Shooter.scoreMultiples = 1;
                     Application.LoadLevel("select scene");
                 }
@@ -214,23 +212,20 @@ public class onbackpress : MonoBehaviour
     {
         if ((GameObject.Find("yes").transform.position.x <= (-8.909096f)))
         {
-            float yes_x = GameObject.Find("yes").transform.position.x + 16;
             Vector3 position = GameObject.Find("yes").transform.position;
-            position.x = yes_x;
+            position.x += 16;
             GameObject.Find("yes").transform.position = position;
         }
         if ((GameObject.Find("no").transform.position.x <= (-8.909096f)))
         {
-            float no_x = GameObject.Find("no").transform.position.x + 16;
             Vector3 no_position = GameObject.Find("no").transform.position;
-            no_position.x = no_x;
+            no_position.x += 16;
             GameObject.Find("no").transform.position = no_position;
         }
         if ((GameObject.Find("pausedgm").transform.position.x <= (-30)))
         {
-            float pausedx = GameObject.Find("pausedgm").transform.position.x + 30;
             Vector3 paused_position = GameObject.Find("pausedgm").transform.position;
-            paused_position.x = pausedx;
+            paused_position.x += 30;
             GameObject.Find("pausedgm").transform.position = paused_position;
         }
     }
@@ -243,23 +238,20 @@ public class onbackpress : MonoBehaviour
     {
         if ((GameObject.Find("yes").transform.position.x >= (-16)))
         {
-            float yes_x = (GameObject.Find("yes").transform.position.x - 16);
             Vector3 position = GameObject.Find("yes").transform.position;
-            position.x = yes_x;
+            position.x -= 16;
             GameObject.Find("yes").transform.position = position;
         }
         if ((GameObject.Find("no").transform.position.x >= (-16)))
         {
-            float no_x = (GameObject.Find("no").transform.position.x - 16);
             Vector3 no_position = GameObject.Find("no").transform.position;
-            no_position.x = no_x;
+            no_position.x -= 16;
             GameObject.Find("no").transform.position = no_position;
         }
         if ((GameObject.Find("pausedgm").transform.position.x >= (-30)))
         {
-            float pausedx = (GameObject.Find("pausedgm").transform.position.x - 30);
             Vector3 paused_position = GameObject.Find("pausedgm").transform.position;
-            paused_position.x = pausedx;
+            paused_position.x -= 30;
             GameObject.Find("pausedgm").transform.position = paused_position;
         }
         else
