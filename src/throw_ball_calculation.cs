@@ -57,18 +57,17 @@ public class throw_ball_calculation : MonoBehaviour
                     timer += Time.deltaTime;
                     if ((hit.collider.tag) == "newball")
                     {
-                        float hittingball = hit.point.x;
                         Vector3 ball_position = GameObject.Find("new_ball").transform.position;
-                        ball_position.x = hittingball;
+                        ball_position.x = hit.point.x;
                         GameObject.Find("new_ball").transform.position = ball_position;
                     }
-                    float hittingball1 = hit.point.x;
-                    Debug.Log(RuntimeServices.op_Addition("hitting", hittingball1));
+                    float hit_x = hit.point.x;
+                    Debug.Log(RuntimeServices.op_Addition("hitting", hit_x));
                     // The ball spins toward the drag direction; when x is unchanged both branches
                     // run and the two rotations cancel.
-                    if ((hittingball1 >= hittingbb))
+                    if ((hit_x >= hittingbb))
                         GameObject.Find("new_ball").transform.Rotate(new Vector3(0, 0, rotationSpeed * Time.deltaTime));
-                    if ((hittingball1 <= hittingbb))
+                    if ((hit_x <= hittingbb))
                         GameObject.Find("new_ball").transform.Rotate(new Vector3(0, 0, -rotationSpeed * Time.deltaTime));
                     hittingbb = hit.point.x;
                     Debug.Log(RuntimeServices.op_Addition("hittingbb", hittingbb));
