@@ -34,28 +34,24 @@ public class onCollison_enter_explosion_ : MonoBehaviour
         theClonedExplosion = (Transform)UnityEngine.Object.Instantiate(particals_system, ob_partical_position.transform.position, transform.rotation);
         // Every object with these tags must carry a Rigidbody, since GetComponent result is used
         // without a check. AddExplosionForce already limits the push to objects within radius.
-        GameObject[] explosion_can = GameObject.FindGameObjectsWithTag("can");
-        int can_count = (explosion_can).Length;
-        for (int i = 0; i < can_count; i++)
+        GameObject[] cans = GameObject.FindGameObjectsWithTag("can");
+        for (int i = 0; i < cans.Length; i++)
         {
-            explosion_can[i].GetComponent<Rigidbody>().AddExplosionForce(power, explosionPos, radius, upModifier);
+            cans[i].GetComponent<Rigidbody>().AddExplosionForce(power, explosionPos, radius, upModifier);
         }
         GameObject[] extra = GameObject.FindGameObjectsWithTag("extra");
-        int extra_count = (extra).Length;
-        for (int i = 0; i < extra_count; i++)
+        for (int i = 0; i < extra.Length; i++)
         {
             extra[i].GetComponent<Rigidbody>().AddExplosionForce(power, explosionPos, radius, upModifier);
         }
-        GameObject[] explosion_can2 = GameObject.FindGameObjectsWithTag("Explosion_can");
-        int explosion_can_count = (explosion_can2).Length;
-        for (int i = 0; i < explosion_can_count; i++)
+        GameObject[] explosion_cans = GameObject.FindGameObjectsWithTag("Explosion_can");
+        for (int i = 0; i < explosion_cans.Length; i++)
         {
-            explosion_can2[i].GetComponent<Rigidbody>().AddExplosionForce(power, explosionPos, radius, upModifier);
+            explosion_cans[i].GetComponent<Rigidbody>().AddExplosionForce(power, explosionPos, radius, upModifier);
         }
         // Thrown balls are pushed too, so a ball can bounce on after setting off the can.
         GameObject[] throwing_balls = GameObject.FindGameObjectsWithTag("launcher");
-        int ball_count = (throwing_balls).Length;
-        for (int i = 0; i < ball_count; i++)
+        for (int i = 0; i < throwing_balls.Length; i++)
         {
             throwing_balls[i].GetComponent<Rigidbody>().AddExplosionForce(power, explosionPos, radius, upModifier);
         }
