@@ -83,25 +83,25 @@ public class leftandrightarrow : MonoBehaviour
         if ((Input.touchCount > 0))
         {
             // Touch only changes the highlight; the selection itself happens in OnMouseUp.
-            foreach (Touch uh in Input.touches)
+            foreach (Touch touch in Input.touches)
             {
-                if ((uh.phase == TouchPhase.Began))
+                if ((touch.phase == TouchPhase.Began))
                 {
-                    if ((gui_texture.HitTest(uh.position) == true))
+                    if ((gui_texture.HitTest(touch.position) == true))
                     {
                         gui_texture.texture = rollOverTexture;
                     }
                 }
-                if ((uh.phase == TouchPhase.Ended))
+                if ((touch.phase == TouchPhase.Ended))
                 {
-                    if ((gui_texture.HitTest(uh.position) == true))
+                    if ((gui_texture.HitTest(touch.position) == true))
                     {
                         gui_texture.texture = normalTexture;
                     }
                 }
-                if ((uh.phase == TouchPhase.Moved))
+                if ((touch.phase == TouchPhase.Moved))
                 {
-                    if ((gui_texture.HitTest(uh.position) == true))
+                    if ((gui_texture.HitTest(touch.position) == true))
                     {
                         gui_texture.texture = normalTexture;
                     }

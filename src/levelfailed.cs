@@ -44,13 +44,13 @@ public class levelfailed : MonoBehaviour
     {
         if ((Input.touchCount > 0))
         {
-            foreach (Touch uh in Input.touches)
+            foreach (Touch touch in Input.touches)
             {
-                if ((uh.phase == TouchPhase.Began))
+                if ((touch.phase == TouchPhase.Began))
                 {
                     // A touch reloads as soon as it begins, without waiting for the finger to
                     // lift.
-                    if ((replay.HitTest(uh.position) == true))
+                    if ((replay.HitTest(touch.position) == true))
                     {
                         score.total_can_falldown = 0;
                         score.scores = 0;

@@ -51,25 +51,25 @@ public class mainmenu_btns : MonoBehaviour
     {
         if ((Input.touchCount > 0))
         {
-            foreach (Touch th in Input.touches)
+            foreach (Touch touch in Input.touches)
             {
-                if ((th.phase == TouchPhase.Began))
+                if ((touch.phase == TouchPhase.Began))
                 {
-                    if ((gui_texture.HitTest(th.position) == true))
+                    if ((gui_texture.HitTest(touch.position) == true))
                     {
                         gui_texture.texture = rollOverTexture;
                     }
                 }
-                if ((th.phase == TouchPhase.Ended))
+                if ((touch.phase == TouchPhase.Ended))
                 {
-                    if ((gui_texture.HitTest(th.position) == true))
+                    if ((gui_texture.HitTest(touch.position) == true))
                     {
                         gui_texture.texture = normalTexture;
                     }
                 }
-                if ((th.phase == TouchPhase.Moved))
+                if ((touch.phase == TouchPhase.Moved))
                 {
-                    if ((gui_texture.HitTest(th.position) == true))
+                    if ((gui_texture.HitTest(touch.position) == true))
                     {
                         gui_texture.texture = normalTexture;
                     }
