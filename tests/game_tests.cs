@@ -6,8 +6,8 @@ using Xunit;
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 /// <summary>
-/// One test a job of ../shared/JOBS.md, played through the example's scenes and commands, then the
-/// rules that the jobs rest on.
+/// One test for each thing the player does, played through the example's scenes and commands, then
+/// the rules that those rest on.
 /// </summary>
 public class game_tests
 {
